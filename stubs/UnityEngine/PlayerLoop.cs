@@ -14,13 +14,12 @@ namespace UnityEngine
 		public static string[] scenes;
 		public static Action<string> build;
 		public static int scene;
-		public static List<GameObject> objects = new List<GameObject>();
+		public static List<GameObject> objects;
 		public static bool quit;
 		static int pending = -1;
 		static int frame;
 		static double gameTime, realTime;
-		static List<Routine> invokes = new List<Routine>();
-		static List<Routine> coroutines = new List<Routine>();
+		static List<Routine> invokes, coroutines;
 
 		class Routine
 		{
@@ -62,9 +61,9 @@ namespace UnityEngine
 		public static void Open(int index)
 		{
 			pending = -1;
-			objects.Clear();
-			invokes.Clear();
-			coroutines.Clear();
+			objects = new List<GameObject>();
+			invokes = new List<Routine>();
+			coroutines = new List<Routine>();
 			scene = index;
 			build(scenes[index]);
 			var scripts = Scripts();
