@@ -13,6 +13,9 @@ public class modeselection : MonoBehaviour {
 	/// keys as the level screen.
 	/// </summary>
 	void Start () {
+		m1 = false;
+		m2 = false;
+		m3 = false;
 		if (PlayerPrefs.GetInt ("l10") == 1) {
 			lock1.SetActive (false);
 		} else {
