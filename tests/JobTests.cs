@@ -232,13 +232,16 @@ public class JobTests : Play
 	public void TrafficLightsRunFourAndAHalfSecondsEachWithTheStopLineOnRed()
 	{
 		Level(1);
-		Assert.True(On("traficlights.greenLight") && !On("traficlights.Redline") && On("traficlights.greenLight1"));
-		Do("wait 4.5");
-		Assert.True(On("traficlights.yellowLight") && !On("traficlights.greenLight") && !On("traficlights.Redline"));
-		Do("wait 4.5");
-		Assert.True(On("traficlights.RedLight") && On("traficlights.Redline") && On("traficlights.Redline1"));
-		Do("wait 4.5");
-		Assert.True(On("traficlights.greenLight") && !On("traficlights.Redline"));
+		// The lights started with the level, 0.1 s ago: each change is checked 0.1 s before and after it.
+		foreach (var (light, next) in new[] { ("greenLight", "yellowLight"), ("yellowLight", "RedLight"), ("RedLight", "greenLight") })
+		{
+			Do("wait 4.3");
+			Assert.True(On("traficlights." + light) && On("traficlights." + light + "1"));
+			Assert.True(On("traficlights.Redline") == (light == "RedLight") && On("traficlights.Redline1") == (light == "RedLight"));
+			Do("wait 0.2");
+			Assert.True(On("traficlights." + next) && !On("traficlights." + light));
+			Assert.True(On("traficlights.Redline") == (next == "RedLight") && On("traficlights.Redline1") == (next == "RedLight"));
+		}
 	}
 
 	[Fact]
@@ -280,17 +283,20 @@ public class JobTests : Play
 	public void SirenSwapsAndObjectsTurnAtTheirRates()
 	{
 		Level(1);
-		var blue = On("Siren.BlueLight");
-		Assert.NotEqual(blue, On("Siren.RedLight"));
 		var before = new[] { "circlerotation", "rotaion1", "rotation", "wheelrotation" }.Select(n => player[n].transform.eulerAngles).ToArray();
-		Do("wait 0.3");
-		Assert.NotEqual(blue, On("Siren.BlueLight"));
-		Assert.NotEqual(blue, !On("Siren.RedLight"));
-		Do("wait 0.7");
-		Assert.Equal(100, player["circlerotation"].transform.eulerAngles.z - before[0].z, 2);
-		Assert.Equal(150, player["rotaion1"].transform.eulerAngles.y - before[1].y, 2);
-		Assert.Equal(200, player["rotation"].transform.eulerAngles.y - before[2].y, 2);
-		Assert.Equal(900, player["wheelrotation"].transform.eulerAngles.x - before[3].x, 1);
+		var swaps = 0;
+		for (var frame = 0; frame < 90; frame++)
+		{
+			var blue = On("Siren.BlueLight");
+			Do("wait 0.0333");
+			Assert.NotEqual(On("Siren.BlueLight"), On("Siren.RedLight"));
+			swaps += blue != On("Siren.BlueLight") ? 1 : 0;
+		}
+		Assert.Equal(10, swaps);
+		Assert.Equal(300, player["circlerotation"].transform.eulerAngles.z - before[0].z, 1);
+		Assert.Equal(450, player["rotaion1"].transform.eulerAngles.y - before[1].y, 1);
+		Assert.Equal(600, player["rotation"].transform.eulerAngles.y - before[2].y, 1);
+		Assert.Equal(2700, player["wheelrotation"].transform.eulerAngles.x - before[3].x, 0);
 	}
 
 	[Fact]

@@ -10,11 +10,11 @@ public class RuleTests : Play
 	[Fact]
 	public void TooFewPointsShowTheCashFailPanelAndKeepThePoints()
 	{
-		Start("carselection", ("highscore", 1999));
-		Do("click getcarspanel", "click carunlock4");
-		Assert.True(On("Car.cashfailpanel") && !On("Car.getcarpanel") && On("Car.cl4"));
-		Assert.Equal(1999, Saved("highscore"));
-		Assert.Equal(0, Saved("u4"));
+		Start("carselection", ("highscore", 999));
+		Do("click getcarspanel", "click carunlock2");
+		Assert.True(On("Car.cashfailpanel") && !On("Car.getcarpanel") && On("Car.cl2"));
+		Assert.Equal(999, Saved("highscore"));
+		Assert.Equal(0, Saved("u2"));
 	}
 
 	[Fact]
