@@ -73,7 +73,7 @@ namespace UnityEngine
 			return null;
 		}
 
-		public IEnumerable<Component> GetComponents()
+		internal IEnumerable<Component> GetComponents()
 		{
 			return components;
 		}
@@ -126,7 +126,7 @@ namespace UnityEngine
 
 		public void StartCoroutine(IEnumerator routine)
 		{
-			PlayerLoop.StartCoroutine(this, routine);
+			PlayerLoop.StartCoroutine(routine);
 		}
 
 		public void StartCoroutine(string methodName)

@@ -141,9 +141,9 @@ namespace UnityEngine
 		/// <summary>
 		/// Runs the coroutine at once up to its first yield, as the engine does.
 		/// </summary>
-		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body)
+		internal static void StartCoroutine(IEnumerator body)
 		{
-			var routine = new Routine { owner = owner, body = body };
+			var routine = new Routine { body = body };
 			coroutines.Add(routine);
 			Step(routine);
 		}
