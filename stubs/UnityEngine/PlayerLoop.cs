@@ -123,14 +123,13 @@ namespace UnityEngine
 		/// Calls the script's method of that name if it has one. As in the engine, an exception is
 		/// logged and the frame goes on.
 		/// </summary>
-		public static bool Send(MonoBehaviour script, string name, params object[] args)
+		public static void Send(MonoBehaviour script, string name, params object[] args)
 		{
 			var method = Message(script, name);
 			if (method != null)
 			{
 				Guard(() => method.Invoke(script, BindingFlags.DoNotWrapExceptions, null, args, null));
 			}
-			return method != null;
 		}
 
 		internal static void Invoke(MonoBehaviour owner, string method, float time)
