@@ -19,13 +19,13 @@ public class AIWayPoints : MonoBehaviour {
 		for (int i = 0; i < waypoints.Count; i++) 
 		{
 			Gizmos.color = new Color (0f, 1.0f, 1.0f, 0.3f);
-			Gizmos.DrawSphere (waypoints [i].transform.position, 0.25f);
+			if (waypoints [i]) Gizmos.DrawSphere (waypoints [i].transform.position, 0.25f);
 			if (i < waypoints.Count - 1 && waypoints [i] && waypoints [i + 1] && waypoints.Count > 0) {
 				Gizmos.color = Color.red;
 				if (i < waypoints.Count - 1) {
 					Gizmos.DrawLine (waypoints [i].position, waypoints [i + 1].position);
 				}
-				if (i < waypoints.Count - 2) {
+				if (i < waypoints.Count - 2 && waypoints [0] && waypoints [waypoints.Count - 1]) {
 					// Closes the loop from the last point back to the first, so the route is drawn
 					// as a circuit.
 					Gizmos.DrawLine (waypoints [waypoints.Count - 1].position, waypoints [0].position);

@@ -30,12 +30,13 @@ public class AdShow : MonoBehaviour
     {
         if (!pausepanel.activeSelf)
         {
+            CancelInvoke("disablle");
             return;
         }
         // An unset "Ads" key also reads as 0, so by default an open panel closes itself after 5
         // seconds. That delay is on scaled time and only passes while Time.timeScale is above
         // zero.
-        if (pausepanel.activeSelf && PlayerPrefs.GetInt("Ads") == 0)
+        if (pausepanel.activeSelf && PlayerPrefs.GetInt("Ads") == 0 && !IsInvoking("disablle"))
         {
             Invoke("disablle", 5);
         }

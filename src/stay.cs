@@ -20,14 +20,14 @@ public class stay : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (final1.activeInHierarchy == true) {
+		if (final1.activeInHierarchy == true && gameplay.complete == false) {
 			parkarow.SetActive (true);
 			parkbtn.SetActive (true);
 		}
 	}
 	/// <summary>
-	/// Both flags are cleared once final1 is shown, so the next Exit of either tyre leaves both
-	/// false and hides the park UI again.
+	/// Each flag follows its tyre, so the Exit of either tyre hides the park UI again, and its
+	/// Enter shows it again while the other tyre is still inside.
 	/// </summary>
 	void OnTriggerEnter(Collider col)
 	{
@@ -50,8 +50,6 @@ public class stay : MonoBehaviour {
 			print ("abc");
 			final1.SetActive(true);
 			finalblock.SetActive(false);
-			t1 = false;
-			t2 = false;
 
 
 		}
@@ -72,7 +70,7 @@ public class stay : MonoBehaviour {
 			t2 = false;
 		
 		}
-		if (t1 == false && t2 == false)
+		if (t1 == false || t2 == false)
 		{
 			print ("xyz");
 			final1.SetActive(false);

@@ -223,6 +223,8 @@ public class JobTests : Play
 		Level(1);
 		Do("enter tyre1", "enter tyre2", "show");
 		Assert.True(On("stay.final1") && On("stay.parkbtn") && On("stay.parkarow"));
+		Do("leave tyre1", "enter tyre1");
+		Assert.True(On("stay.final1") && On("stay.parkbtn") && On("stay.parkarow"));
 		Do("click Park");
 		Assert.Equal("failcomplete", player.Scene);
 		Assert.Equal(1, Saved("l1"));

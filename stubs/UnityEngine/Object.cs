@@ -124,6 +124,16 @@ namespace UnityEngine
 			PlayerLoop.Invoke(this, methodName, time);
 		}
 
+		public bool IsInvoking(string methodName)
+		{
+			return PlayerLoop.IsInvoking(this, methodName);
+		}
+
+		public void CancelInvoke(string methodName)
+		{
+			PlayerLoop.CancelInvoke(this, methodName);
+		}
+
 		public void StartCoroutine(IEnumerator routine)
 		{
 			PlayerLoop.StartCoroutine(routine);

@@ -137,6 +137,16 @@ namespace UnityEngine
 			invokes.Add(new Routine { owner = owner, method = method, gameDue = gameTime + time });
 		}
 
+		internal static bool IsInvoking(MonoBehaviour owner, string method)
+		{
+			return invokes.Exists(i => i.owner == owner && i.method == method);
+		}
+
+		internal static void CancelInvoke(MonoBehaviour owner, string method)
+		{
+			invokes.RemoveAll(i => i.owner == owner && i.method == method);
+		}
+
 		/// <summary>
 		/// Runs the coroutine at once up to its first yield, as the engine does.
 		/// </summary>
