@@ -21,7 +21,7 @@ public class Car : MonoBehaviour {
 		// scene left.
 		Time.timeScale = 1;
 
-		highscoretext.text = string.Empty + PlayerPrefs.GetInt ("highscore");
+		highscoretext.text = PlayerPrefs.GetInt ("highscore").ToString ();
 		gameplay.score = PlayerPrefs.GetInt ("highscore");
 
 		// Clears every selection flag so only the button pressed next marks a car for the
@@ -95,7 +95,7 @@ public class Car : MonoBehaviour {
 			PlayerPrefs.SetInt ("u1", 1);
 			gameplay.score -= 500;
 			PlayerPrefs.SetInt ("highscore", gameplay.score);
-			highscoretext.text = string.Empty + PlayerPrefs.GetInt ("highscore");
+			highscoretext.text = PlayerPrefs.GetInt ("highscore").ToString ();
 			cl1.SetActive (false);
 			getcarpanel.SetActive (false);
 		} else {
@@ -111,7 +111,7 @@ public class Car : MonoBehaviour {
 			PlayerPrefs.SetInt ("u2", 1);
 			gameplay.score -= 1000;
 			PlayerPrefs.SetInt ("highscore", gameplay.score);
-			highscoretext.text = string.Empty + PlayerPrefs.GetInt ("highscore");
+			highscoretext.text = PlayerPrefs.GetInt ("highscore").ToString ();
 			cl2.SetActive (false);
 			getcarpanel.SetActive (false);
 		} else {
@@ -124,7 +124,7 @@ public class Car : MonoBehaviour {
 			PlayerPrefs.SetInt ("u3", 1);
 			gameplay.score -= 1500;
 			PlayerPrefs.SetInt ("highscore", gameplay.score);
-			highscoretext.text = string.Empty + PlayerPrefs.GetInt ("highscore");
+			highscoretext.text = PlayerPrefs.GetInt ("highscore").ToString ();
 			cl3.SetActive (false);
 			getcarpanel.SetActive (false);
 		} else {
@@ -137,7 +137,7 @@ public class Car : MonoBehaviour {
 			PlayerPrefs.SetInt ("u4", 1);
 			gameplay.score -= 2000;
 			PlayerPrefs.SetInt ("highscore", gameplay.score);
-			highscoretext.text = string.Empty + PlayerPrefs.GetInt ("highscore");
+			highscoretext.text = PlayerPrefs.GetInt ("highscore").ToString ();
 			cl4.SetActive (false);
 			getcarpanel.SetActive (false);
 		} else {
@@ -188,7 +188,7 @@ public class Car : MonoBehaviour {
 		case ShowResult.Finished:
 			gameplay.score += 100;
 			PlayerPrefs.SetInt ("highscore", gameplay.score);
-			highscoretext.text = string.Empty + PlayerPrefs.GetInt ("highscore");
+			highscoretext.text = PlayerPrefs.GetInt ("highscore").ToString ();
 			break;
 		case ShowResult.Skipped:
 			Debug.Log("The ad was skipped before reaching the end.");

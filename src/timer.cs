@@ -19,7 +19,7 @@ public class timer : MonoBehaviour {
 		// elsewhere before this runs. It keeps counting below zero and raises fail on every frame
 		// after that.
 		tmer -= Time.deltaTime;
-		time.text = string.Empty+tmer.ToString("F1");
+		time.text = tmer.ToString("F1");
 		if (tmer <= 0) {
 			gameplay.fail = true;
 		}
