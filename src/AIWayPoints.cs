@@ -19,7 +19,7 @@ public class AIWayPoints : MonoBehaviour {
 		for (int i = 0; i < waypoints.Count; i++) 
 		{
 			Gizmos.color = new Color (0f, 1.0f, 1.0f, 0.3f);
-			if (waypoints [i]) Gizmos.DrawSphere (waypoints [i].transform.position, 0.25f);
+			if (waypoints [i]) Gizmos.DrawSphere (waypoints [i].position, 0.25f);
 			if (i < waypoints.Count - 1 && waypoints [i] && waypoints [i + 1] && waypoints.Count > 0) {
 				Gizmos.color = Color.red;
 				if (i < waypoints.Count - 1) {

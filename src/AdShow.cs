@@ -53,7 +53,7 @@ public class AdShow : MonoBehaviour
 
     void ShowNextLevel()
     {
-        UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevel + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
     public void ShowBanner()
